@@ -1,0 +1,29 @@
+using Core.Entities.Model.General;
+using Dapper;
+using Microsoft.Data.Sqlite;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Core.Data.Context.General
+{
+    /// <summary>
+    /// Read-only: the catalogue is loaded outside this library.
+    /// </summary>
+    public class CiudadDA<T> where T : CiudadBE
+    {
+        public T ObtenerRegistroBD(T Entidad)
+        {
+            using (SqliteConnection cn = Conexion.Abrir())
+            {
+                return cn.QueryFirstOrDefault<T>("SELECT * FROM Ciudad WHERE Ciud_Id = @Ciud_Id", Entidad);
+            }
+        }
+        public List<T> SeleccionarBD(T Entidad)
+        {
+            using (SqliteConnection cn = Conexion.Abrir())
+            {
+                return cn.Query<T>("SELECT * FROM Ciudad WHERE Esta_Id = @Esta_Id", Entidad).ToList();
+            }
+        }
+    }
+}
