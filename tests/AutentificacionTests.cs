@@ -76,6 +76,15 @@ namespace Core.Tests
             Assert.Equal(incorrecto, Assert.Throws<FluentValidationException>(() => UsuarioBP.ValidaAcceso(new UsuarioBE() { Usua_Usuario = "acceso", Usua_Contrasena = "otra" })).Message);
             Assert.Equal(incorrecto, Assert.Throws<FluentValidationException>(() => UsuarioBP.ValidaAcceso(new UsuarioBE() { Usua_Usuario = "nadie", Usua_Contrasena = "clave" })).Message);
             Assert.Equal("Es necesario indicar un usuario valido.", Assert.Throws<FluentValidationException>(() => UsuarioBP.ValidaAcceso(new UsuarioBE() { Usua_Usuario = "", Usua_Contrasena = "clave" })).Message);
+            // The password is stored hashed; a record read and saved again keeps it, a new one replaces it.
+            UsuarioBE registro = UsuarioBP.ObtenerRegistro(new UsuarioBE() { Usua_Id = usuario.Usua_Id });
+            Assert.DoesNotContain("clave", registro.Usua_Contrasena);
+            registro.Usua_Nombre = "Otro nombre";
+            UsuarioBP.Guardar(registro);
+            Assert.Equal("Otro nombre", UsuarioBP.ValidaAcceso(new UsuarioBE() { Usua_Usuario = "acceso", Usua_Contrasena = "clave" }).Usua_Nombre);
+            registro.Usua_Contrasena = "nueva";
+            UsuarioBP.Guardar(registro);
+            Assert.Equal(usuario.Usua_Id, UsuarioBP.ValidaAcceso(new UsuarioBE() { Usua_Usuario = "acceso", Usua_Contrasena = "nueva" }).Usua_Id);
         }
 
         [Fact]
