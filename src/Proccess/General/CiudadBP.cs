@@ -16,7 +16,7 @@ namespace Core.Business.Proccess.General
         /// <summary>
         /// The entity acts as the filter for the list.
         /// </summary>
-        public static System.Collections.Generic.List<CiudadBE> Seleccionar(CiudadBE Entidad)
+        public static List<CiudadBE> Seleccionar(CiudadBE Entidad)
         {
             return new CiudadDA<CiudadBE>().SeleccionarBD(Entidad);
         }

@@ -16,7 +16,7 @@ namespace Core.Business.Proccess.General
         /// <summary>
         /// The entity acts as the filter for the list.
         /// </summary>
-        public static System.Collections.Generic.List<EstadoBE> Seleccionar(EstadoBE Entidad)
+        public static List<EstadoBE> Seleccionar(EstadoBE Entidad)
         {
             return new EstadoDA<EstadoBE>().SeleccionarBD(Entidad);
         }

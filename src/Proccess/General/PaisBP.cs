@@ -16,7 +16,7 @@ namespace Core.Business.Proccess.General
         /// <summary>
         /// The entity acts as the filter for the list.
         /// </summary>
-        public static System.Collections.Generic.List<PaisBE> Seleccionar(PaisBE Entidad)
+        public static List<PaisBE> Seleccionar(PaisBE Entidad)
         {
             return new PaisDA<PaisBE>().SeleccionarBD(Entidad);
         }

@@ -16,7 +16,7 @@ namespace Core.Business.Proccess.General
         {
             return new ProveedorDA<ProveedorBE>().ObtenerRegistroBD(Entidad);
         }
-        public static System.Collections.Generic.List<ProveedorBE> Seleccionar(ProveedorBE Entidad)
+        public static List<ProveedorBE> Seleccionar(ProveedorBE Entidad)
         {
             return new ProveedorDA<ProveedorBE>().SeleccionarBD(Entidad);
         }
